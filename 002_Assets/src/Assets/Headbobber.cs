@@ -1,0 +1,58 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Headbobber : MonoBehaviour
+{
+	private float timer = 0.0f;
+	public float bobbingSpeed = 0.18f;
+	public float bobbingAmount = 0.2f;
+	public float midpoint;
+	
+	
+	public virtual void Update()
+	{
+		bool newVar = true;
+		float waveslice = 0.0f;
+		float horizontal = Input.GetAxis("Horizontal");
+		float vertical = Input.GetAxis("Vertical");
+		float total;
+		
+		if (Mathf.Abs(horizontal) == 0 && Mathf.Abs(vertical) == 0)
+		timer = 0.0f;
+		else
+		{
+			if(RunButton.running == newVar)
+			{
+				bobbingSpeed = 0.3f - ((1 - RunButton.stamina) / 10);
+			bobbingAmount = 0.2f - ((1 - RunButton.stamina) / 10);
+			}
+			else
+			{
+				bobbingSpeed = 0.16f;
+				bobbingAmount = 0.1f;
+			}
+			waveslice = Mathf.Sin(timer);
+			timer = timer + bobbingSpeed * (Time.deltaTime * 60);	
+			if (timer > Mathf.PI * 2)
+			{
+				timer = timer - (Mathf.PI * 2);
+			}
+		}
+		if (waveslice != 0)
+		{
+			total = waveslice * bobbingAmount;
+			total = (Mathf.Abs(horizontal) + Mathf.Abs(vertical));
+			total = Mathf.Clamp (total, 0.0f, 1.0f);
+			total = total * waveslice * bobbingAmount;
+			float translateY = midpoint + total;
+			transform.localPosition = new Vector3(transform.localPosition.x, translateY, transform.localPosition.z);
+		
+		}
+		else
+		{
+			float translateYNot = midpoint;
+			transform.localPosition = new Vector3(transform.localPosition.x, translateYNot, transform.localPosition.z);
+		}
+
+	}
+}

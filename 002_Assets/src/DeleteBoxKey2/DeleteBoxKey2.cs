@@ -1,0 +1,18 @@
+using UnityEngine;
+
+[System.Serializable]
+public class DeleteBoxKey2 : MonoBehaviour {
+	public DeleteBoxKey2() {
+	}
+	public virtual void Start() {
+	
+	}
+	
+	public virtual void Update() {
+		bool newVar = true;
+		if(UseButton.haskey2 == newVar)
+		{
+			Destroy(this.gameObject);
+		}
+	}
+}

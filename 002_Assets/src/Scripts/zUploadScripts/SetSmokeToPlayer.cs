@@ -1,0 +1,25 @@
+using System;
+using UnityEngine;
+[System.Serializable]
+public class SetSmokeToPlayer : MonoBehaviour
+{
+    public virtual void Start()
+    {
+    }
+
+    public virtual void Update()
+    {
+        var newPosition = GameObject.Find("Main Camera").transform.position.x;
+        Vector3 setPosition = transform.position;
+        setPosition.x = newPosition;
+        transform.position = setPosition;
+        var newPosition2 = GameObject.Find("Main Camera").transform.position.y;
+        Vector3 setPosition2 = transform.position;
+        setPosition2.y = newPosition2;
+        transform.position = setPosition2;
+        var newPosition3 = GameObject.Find("Main Camera").transform.position.z;
+        Vector3 setPosition3 = transform.position;
+        setPosition3.z = newPosition3;
+        transform.position = setPosition3;
+    }
+}

@@ -1,0 +1,25 @@
+using UnityEngine;
+
+[System.Serializable]
+public class MoveMonster : MonoBehaviour {
+	
+	[System.NonSerialized]
+	public static bool moving = false;
+	
+	public MoveMonster() {
+	}
+	public virtual void Start() {
+	}
+	
+	public virtual void Update() {
+		bool newVar = true;
+		if(moving == newVar)
+		{
+			Vector3 pos = this.transform.position;
+			pos.z -= Time.deltaTime * 3;
+			this.transform.position = pos;
+		}
+		
+		
+	}
+}
