@@ -9,6 +9,7 @@ public partial class ScrollWaterPre : MonoBehaviour
 			
 	Vector2 uvOffset = Vector2.zero;
 	Vector2 uvOffset2 = Vector2.zero;
+	public int materialIndex = 0;
 		
 	void LateUpdate() 
 	{
