@@ -70,8 +70,6 @@ public abstract class SceneTest
         return code;
     }
 
-    protected static T Add<T>(string name) where T : Component, new() => Scenes.Add<T>(new GameObject(name));
-
     protected static void Press(string button)
     {
         Input.SetButton(button, true);
