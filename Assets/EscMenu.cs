@@ -26,21 +26,19 @@ public class EscMenu : MonoBehaviour {
 	}
 	
 	public virtual void Update() {
-		bool newVar = true;
 		if(Input.GetKeyDown( KeyCode.Escape ))
 		showmenu = !showmenu;
 		
-		if(showmenu == newVar)
+		if(showmenu)
 		Screen.lockCursor = false;
 		else
 		Screen.lockCursor = true;
 	}
 	
 	public virtual void OnGUI (){
-		bool newVar = true;
 		GUI.depth = -100;
 		GUI.skin.label.alignment = TextAnchor.UpperLeft;
-		if(showmenu == newVar)
+		if(showmenu)
 		{
 			GUI.skin.font = myFont;
 			GUI.skin.label.alignment = TextAnchor.UpperCenter;

@@ -11,7 +11,6 @@ public class Headbobber : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool newVar = true;
 		float waveslice = 0.0f;
 		float horizontal = Input.GetAxis("Horizontal");
 		float vertical = Input.GetAxis("Vertical");
@@ -21,7 +20,7 @@ public class Headbobber : MonoBehaviour
 		timer = 0.0f;
 		else
 		{
-			if(RunButton.running == newVar)
+			if(RunButton.running)
 			{
 				bobbingSpeed = 0.3f - ((1 - RunButton.stamina) / 10);
 			bobbingAmount = 0.2f - ((1 - RunButton.stamina) / 10);

@@ -42,7 +42,6 @@ public virtual void Start() {
 }
 
 public virtual void Update () {
-	bool isTrue = true;
 	Vector3 forwarD;
 	forwarD = transform.TransformDirection(Vector3.forward);
 	RaycastHit hit;
@@ -113,7 +112,7 @@ public virtual void Update () {
 				GameObject.Find("Player(Clone)").transform.position = new Vector3(149.4F,69.2F,850.2F);
 				Application.LoadLevel(13);
 			}
-			if (hit.collider.gameObject.name == "DoorToChapel") if (haschapelkey == isTrue) {
+			if (hit.collider.gameObject.name == "DoorToChapel") if (haschapelkey) {
 				audio.PlayOneShot(doorsound);
 				FadeIn.fadein = 1;
 				visitchapel = 1;
@@ -171,14 +170,14 @@ public virtual void Update () {
 				GameObject.Find("Player(Clone)").transform.position = new Vector3(348.7F,64.2F,228.8F);
 				Application.LoadLevel(13);
 			}
-			if (hit.collider.gameObject.name == "HatchToOld") if (((CodeEntry)GameObject.Find("CodeToOld").GetComponent(typeof(CodeEntry))).open == isTrue) {
+			if (hit.collider.gameObject.name == "HatchToOld") if (((CodeEntry)GameObject.Find("CodeToOld").GetComponent(typeof(CodeEntry))).open) {
 				audio.PlayOneShot(hatchsound);
 				FadeIn.fadein = 1;
 				GameObject.Find("Player(Clone)").transform.position = new Vector3(270.5F,75.8F,1008.2F);
 				Application.LoadLevel(9);
 			}
 			 else audio.PlayOneShot(lockedsound);
-			if (hit.collider.gameObject.name == "HatchToTunnel") if (((CodeEntry)GameObject.Find("CodeToTunnels").GetComponent(typeof(CodeEntry))).open == isTrue) {
+			if (hit.collider.gameObject.name == "HatchToTunnel") if (((CodeEntry)GameObject.Find("CodeToTunnels").GetComponent(typeof(CodeEntry))).open) {
 				audio.PlayOneShot(hatchsound);
 				FadeIn.fadein = 1;
 				visittunnel = 1;
@@ -215,12 +214,12 @@ public virtual void Update () {
 				haschapelkey = true;
 				Destroy(GameObject.Find("ChapelKey"));
 			}
-			if (hit.collider.gameObject.name == "BoxLid") if (haskey1 == isTrue) {
+			if (hit.collider.gameObject.name == "BoxLid") if (haskey1) {
 				audio.PlayOneShot(boxopensound);
 				GameObject.Find("BoxLidHinge").animation.Play();
 			}
 			 else audio.PlayOneShot(lockedsound);
-			if (hit.collider.gameObject.name == "BoxLid2") if (haskey2 == isTrue) {
+			if (hit.collider.gameObject.name == "BoxLid2") if (haskey2) {
 				audio.PlayOneShot(boxopensound);
 				GameObject.Find("BoxLidHinge").animation.Play();
 			}

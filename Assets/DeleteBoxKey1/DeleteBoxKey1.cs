@@ -9,8 +9,7 @@ public class DeleteBoxKey1 : MonoBehaviour {
 	}
 	
 	public virtual void Update() {
-		bool newVar = true;
-		if(UseButton.haskey1 == newVar)
+		if(UseButton.haskey1)
 		{
 			Destroy(this.gameObject);
 		}

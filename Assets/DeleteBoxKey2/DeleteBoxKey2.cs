@@ -9,8 +9,7 @@ public class DeleteBoxKey2 : MonoBehaviour {
 	}
 	
 	public virtual void Update() {
-		bool newVar = true;
-		if(UseButton.haskey2 == newVar)
+		if(UseButton.haskey2)
 		{
 			Destroy(this.gameObject);
 		}

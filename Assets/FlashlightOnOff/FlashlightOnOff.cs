@@ -22,16 +22,15 @@ public class FlashlightOnOff : MonoBehaviour
 	}
 	
 	public virtual void Update() {
-	bool newVar = true;
-		if(Input.GetButtonDown("FlashOnOff") == newVar)
+		if(Input.GetButtonDown("FlashOnOff"))
 		{
 			audio.PlayOneShot(flashnoise);
-			if (light.enabled == newVar) 
+			if (light.enabled) 
 				light.enabled = false;
 			else
 				light.enabled = true;
 		}
-		if(light.enabled == newVar)
+		if(light.enabled)
 		battery -= Time.deltaTime / 130;
 		if(battery < 0)
 		battery = 0;
@@ -52,7 +51,7 @@ public class FlashlightOnOff : MonoBehaviour
 		  	}
 		}
 		
-		if(offalways == newVar)
+		if(offalways)
 		light.enabled = false;
 		
 	}

@@ -23,8 +23,7 @@ public class StartGame : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        bool toggle = true;
-        if (fadetrue == toggle)
+        if (fadetrue)
         {
             fade += Time.deltaTime / (float)12;
             AudioListener.volume = 1 - fade;

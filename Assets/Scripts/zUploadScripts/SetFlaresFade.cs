@@ -10,9 +10,7 @@ public class SetFlaresFade : MonoBehaviour
 
     public virtual void Update()
     {
-        bool toggle = true;
-        var toggleStrength = SetFlaresOnOff.onoff;
-        if (toggleStrength == toggle)
+        if (SetFlaresOnOff.onoff)
         {
             flarestrength += Time.deltaTime / (float)4;
             if (flarestrength > 0.4f)

@@ -9,12 +9,11 @@ public class SwitchLevel : MonoBehaviour
 
     public virtual void Update()
     {
-        bool toggle = true;
-        if (Input.GetButton("SwitchLevelKey") == toggle)
+        if (Input.GetButton("SwitchLevelKey"))
         {
             Application.LoadLevel(1);
         }
-        if (Input.GetButton("SwitchLevelKeyBack") == toggle)
+        if (Input.GetButton("SwitchLevelKeyBack"))
         {
             Application.LoadLevel(0);
         }

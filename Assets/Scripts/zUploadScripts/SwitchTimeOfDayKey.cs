@@ -9,10 +9,9 @@ public class SwitchTimeOfDayKey : MonoBehaviour
 
     public virtual void Update()
     {
-        bool toggle = true;
-        if (Input.GetButtonDown("SwitchTOD") == toggle)
+        if (Input.GetButtonDown("SwitchTOD"))
             SetLightLevel.timeofday++;
-        if (Input.GetButtonDown("SwitchTODPos") == toggle)
+        if (Input.GetButtonDown("SwitchTODPos"))
             SetLightLevel.timeofday--;
     }
 }

@@ -9,8 +9,7 @@ public class DeleteChapelKey : MonoBehaviour {
 	}
 	
 	public virtual void Update() {
-		bool newVar = true;
-		if(UseButton.haschapelkey == newVar)
+		if(UseButton.haschapelkey)
 		{
 			Destroy(this.gameObject);
 		}

@@ -13,8 +13,7 @@ public class DoScare : MonoBehaviour {
 	}
 	
 	public virtual void Update() {
-		bool newVar = true;
-		if(act == newVar)
+		if(act)
 		{
 			timer += Time.deltaTime;
 			if(timer > 2 && alreadyplayed == false)

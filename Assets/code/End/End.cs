@@ -15,8 +15,7 @@ public class End : MonoBehaviour {
 	}
 	
 	public virtual void Update() {
-		bool newVar = true;
-		if(doend == newVar)
+		if(doend)
 		{
 			Vector3 fwd = transform.TransformDirection(Vector3.forward);
 			RaycastHit hit = new RaycastHit();
@@ -24,7 +23,7 @@ public class End : MonoBehaviour {
 			{
 				if(hit.collider.gameObject.name == "EndWall")
 				starttimer = true;
-				if(starttimer == newVar)
+				if(starttimer)
 				{
 					timer += Time.deltaTime;
 					if(timer > 1)

@@ -12,8 +12,7 @@ public class MoveMonster : MonoBehaviour {
 	}
 	
 	public virtual void Update() {
-		bool newVar = true;
-		if(moving == newVar)
+		if(moving)
 		{
 			Vector3 pos = this.transform.position;
 			pos.z -= Time.deltaTime * 3;
