@@ -170,14 +170,14 @@ public virtual void Update () {
 				GameObject.Find("Player(Clone)").transform.position = new Vector3(348.7F,64.2F,228.8F);
 				Application.LoadLevel(13);
 			}
-			if (hit.collider.gameObject.name == "HatchToOld") if (((CodeEntry)GameObject.Find("CodeToOld").GetComponent(typeof(CodeEntry))).open) {
+			if (hit.collider.gameObject.name == "HatchToOld") if (GameObject.Find("CodeToOld").GetComponent<CodeEntry>().open) {
 				audio.PlayOneShot(hatchsound);
 				FadeIn.fadein = 1;
 				GameObject.Find("Player(Clone)").transform.position = new Vector3(270.5F,75.8F,1008.2F);
 				Application.LoadLevel(9);
 			}
 			 else audio.PlayOneShot(lockedsound);
-			if (hit.collider.gameObject.name == "HatchToTunnel") if (((CodeEntry)GameObject.Find("CodeToTunnels").GetComponent(typeof(CodeEntry))).open) {
+			if (hit.collider.gameObject.name == "HatchToTunnel") if (GameObject.Find("CodeToTunnels").GetComponent<CodeEntry>().open) {
 				audio.PlayOneShot(hatchsound);
 				FadeIn.fadein = 1;
 				visittunnel = 1;
@@ -224,7 +224,7 @@ public virtual void Update () {
 				GameObject.Find("BoxLidHinge").animation.Play();
 			}
 			 else audio.PlayOneShot(lockedsound);
-			if (hit.collider.gameObject.tag == "Click") ((DistanceText)hit.collider.gameObject.GetComponent(typeof(DistanceText))).enabled = true;
+			if (hit.collider.gameObject.tag == "Click") hit.collider.gameObject.GetComponent<DistanceText>().enabled = true;
 			if (hit.collider.gameObject.tag == "Recharge") {
 				audio.PlayOneShot(chargesound);
 				DisplayGUI.chargealpha = 0.4F;
@@ -232,7 +232,7 @@ public virtual void Update () {
 			}
 			if (hit.collider.gameObject.tag == "Button") {
 				audio.PlayOneShot(buttonsound);
-				((PressButton)hit.collider.gameObject.GetComponent(typeof(PressButton))).pressed = !((PressButton)hit.collider.gameObject.GetComponent(typeof(PressButton))).pressed;
+				hit.collider.gameObject.GetComponent<PressButton>().pressed = !hit.collider.gameObject.GetComponent<PressButton>().pressed;
 			}
 		}
 	}
@@ -256,7 +256,7 @@ public virtual void OnGUI() {
 	OrigMat = GUI.matrix;
 	GUI.matrix = Matrix4x4.TRS(Vector3.zero,Quaternion.identity,BaseSpace);
 	if (Physics.Raycast(transform.position,forwarD,out hit,range)) {
-		if (hit.collider.gameObject.tag == "Click" && !((DistanceText)hit.collider.gameObject.GetComponent(typeof(DistanceText))).enabled) GUI.DrawTexture(Rect.MinMaxRect(632,504,648,520),cursortex);
+		if (hit.collider.gameObject.tag == "Click" && !hit.collider.gameObject.GetComponent<DistanceText>().enabled) GUI.DrawTexture(Rect.MinMaxRect(632,504,648,520),cursortex);
 		if (hit.collider.gameObject.tag == "Door") GUI.DrawTexture(Rect.MinMaxRect(632,504,648,520),cursortex2);
 		if (hit.collider.gameObject.tag == "Recharge") GUI.DrawTexture(Rect.MinMaxRect(632,504,648,520),cursortex3);
 		if (hit.collider.gameObject.tag == "Use") GUI.DrawTexture(Rect.MinMaxRect(632,504,648,520),cursortex4);

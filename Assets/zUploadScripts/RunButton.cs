@@ -18,9 +18,9 @@ public class RunButton : MonoBehaviour
     public virtual void Start()
     {
         // Get the ch_motor component
-        chMotor = (CharacterMotor)this.GetComponent(typeof(CharacterMotor));
+        chMotor = this.GetComponent<CharacterMotor>();
         tr = this.transform;
-        var chController = (CharacterController)this.GetComponent(typeof(CharacterController));
+        var chController = this.GetComponent<CharacterController>();
     }
 
     // Update is called once per frame

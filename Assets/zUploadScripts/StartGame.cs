@@ -25,11 +25,11 @@ public class StartGame : MonoBehaviour
     {
         if (fadetrue)
         {
-            fade += Time.deltaTime / (float)12;
+            fade += Time.deltaTime / 12;
             AudioListener.volume = 1 - fade;
             myColor.a = fade;
             GUI.color = myColor;
-            GUI.DrawTexture(new Rect((float)0, (float)0, Screen.width, Screen.height), darktex);
+            GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), darktex);
             if (fade > 1)
                 Application.LoadLevel(1);
         }

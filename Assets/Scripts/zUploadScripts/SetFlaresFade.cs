@@ -12,14 +12,14 @@ public class SetFlaresFade : MonoBehaviour
     {
         if (SetFlaresOnOff.onoff)
         {
-            flarestrength += Time.deltaTime / (float)4;
+            flarestrength += Time.deltaTime / 4;
             if (flarestrength > 0.4f)
                 flarestrength = 0.4f;
             light.intensity = flarestrength;
         }
         else
         {
-            flarestrength -= Time.deltaTime / (float)4;
+            flarestrength -= Time.deltaTime / 4;
             if (flarestrength < 0)
                 flarestrength = 0;
             light.intensity = flarestrength;

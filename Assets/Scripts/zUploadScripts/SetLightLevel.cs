@@ -30,36 +30,36 @@ public class SetLightLevel : MonoBehaviour
         timeofday = dummycount;
         if (timeofday == 0)
         {
-            dummycolor = new Color(176 / (float)255, 179 / (float)255, 191 / (float)255);
+            dummycolor = new Color(176 / 255f, 179 / 255f, 191 / 255f);
             RenderSettings.ambientLight = dummycolor;
-            dummycolor = new Color(189 / (float)255, 190 / (float)255, 209 / (float)255);
+            dummycolor = new Color(189 / 255f, 190 / 255f, 209 / 255f);
             RenderSettings.fogColor = dummycolor;
             RenderSettings.fogDensity = 0.0025f;
-            dummycolor = new Color(180 / (float)255, 180 / (float)255, 201 / (float)255);
+            dummycolor = new Color(180 / 255f, 180 / 255f, 201 / 255f);
             GameObject.Find("Sunlight").light.color = dummycolor;
             rain.active = false;
             rain.enableEmission = false;
         }
         if (timeofday == 1)
         {
-            dummycolor = new Color(146 / (float)255, 149 / (float)255, 161 / (float)255);
+            dummycolor = new Color(146 / 255f, 149 / 255f, 161 / 255f);
             RenderSettings.ambientLight = dummycolor;
-            dummycolor = new Color(159 / (float)255, 150 / (float)255, 189 / (float)255);
+            dummycolor = new Color(159 / 255f, 150 / 255f, 189 / 255f);
             RenderSettings.fogColor = dummycolor;
             RenderSettings.fogDensity = 0.0025f;
-            dummycolor = new Color(180 / (float)255, 180 / (float)255, 201 / (float)255);
+            dummycolor = new Color(180 / 255f, 180 / 255f, 201 / 255f);
             GameObject.Find("Sunlight").light.color = dummycolor;
             rain.active = false;
             rain.enableEmission = false;
         }
         if (timeofday == 2)
         {
-            dummycolor = new Color(55 / (float)255, 40 / (float)255, 50 / (float)255);
+            dummycolor = new Color(55 / 255f, 40 / 255f, 50 / 255f);
             RenderSettings.ambientLight = dummycolor;
-            dummycolor = new Color(55 / (float)255, 40 / (float)255, 40 / (float)255);
+            dummycolor = new Color(55 / 255f, 40 / 255f, 40 / 255f);
             RenderSettings.fogColor = dummycolor;
             RenderSettings.fogDensity = 0.003f;
-            dummycolor = new Color(40 / (float)255, 40 / (float)255, 40 / (float)255);
+            dummycolor = new Color(40 / 255f, 40 / 255f, 40 / 255f);
             GameObject.Find("Sunlight").light.color = dummycolor;
             rain.active = false;
             rain.enableEmission = false;
@@ -71,12 +71,12 @@ public class SetLightLevel : MonoBehaviour
         }
         if (timeofday == 3)
         {
-            dummycolor = new Color(15 / (float)255, 15 / (float)255, 15 / (float)255);
+            dummycolor = new Color(15 / 255f, 15 / 255f, 15 / 255f);
             RenderSettings.ambientLight = dummycolor;
-            dummycolor = new Color(15 / (float)255, 15 / (float)255, 15 / (float)255);
+            dummycolor = new Color(15 / 255f, 15 / 255f, 15 / 255f);
             RenderSettings.fogColor = dummycolor;
             RenderSettings.fogDensity = 0.003f;
-            dummycolor = new Color(15 / (float)255, 15 / (float)255, 15 / (float)255);
+            dummycolor = new Color(15 / 255f, 15 / 255f, 15 / 255f);
             GameObject.Find("Sunlight").light.color = dummycolor;
             rain.active = true;
             rain.enableEmission = true;
