@@ -42,12 +42,10 @@ public virtual void Start() {
 }
 
 public virtual void Update () {
-	Vector3 forwarD;
-	forwarD = transform.TransformDirection(Vector3.forward);
+	Vector3 forward = transform.TransformDirection(Vector3.forward);
 	RaycastHit hit;
-	hit = default(RaycastHit);
 	if (Input.GetButtonDown("Use")) {
-		if (Physics.Raycast(transform.position,forwarD,out hit,range)) {
+		if (Physics.Raycast(transform.position,forward,out hit,range)) {
 			if (hit.collider.gameObject.name == "DoorToHouse5") {
 				audio.PlayOneShot(doorsound);
 				FadeIn.fadein = 1;
@@ -239,23 +237,17 @@ public virtual void Update () {
 }
 
 public virtual void OnGUI() {
-	float BASE_W;
-	BASE_W = 1280;
-	float BASE_H;
-	BASE_H = 1024;
-	Vector3 BaseSpace;
-	BaseSpace = default(Vector3);
-	Vector3 forwarD;
-	forwarD = transform.TransformDirection(Vector3.forward);
+	float BASE_W = 1280;
+	float BASE_H = 1024;
+	Vector3 scale;
+	Vector3 forward = transform.TransformDirection(Vector3.forward);
 	RaycastHit hit;
-	hit = default(RaycastHit);
-	BaseSpace.x = Screen.width / BASE_W;
-	BaseSpace.y = Screen.height / BASE_H;
-	BaseSpace.z = 1;
-	Matrix4x4 OrigMat;
-	OrigMat = GUI.matrix;
-	GUI.matrix = Matrix4x4.TRS(Vector3.zero,Quaternion.identity,BaseSpace);
-	if (Physics.Raycast(transform.position,forwarD,out hit,range)) {
+	scale.x = Screen.width / BASE_W;
+	scale.y = Screen.height / BASE_H;
+	scale.z = 1;
+	Matrix4x4 OrigMat = GUI.matrix;
+	GUI.matrix = Matrix4x4.TRS(Vector3.zero,Quaternion.identity,scale);
+	if (Physics.Raycast(transform.position,forward,out hit,range)) {
 		if (hit.collider.gameObject.tag == "Click" && !hit.collider.gameObject.GetComponent<DistanceText>().enabled) GUI.DrawTexture(Rect.MinMaxRect(632,504,648,520),cursortex);
 		if (hit.collider.gameObject.tag == "Door") GUI.DrawTexture(Rect.MinMaxRect(632,504,648,520),cursortex2);
 		if (hit.collider.gameObject.tag == "Recharge") GUI.DrawTexture(Rect.MinMaxRect(632,504,648,520),cursortex3);

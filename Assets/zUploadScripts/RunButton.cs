@@ -20,7 +20,6 @@ public class RunButton : MonoBehaviour
         // Get the ch_motor component
         chMotor = this.GetComponent<CharacterMotor>();
         tr = this.transform;
-        var chController = this.GetComponent<CharacterController>();
     }
 
     // Update is called once per frame
@@ -30,11 +29,9 @@ public class RunButton : MonoBehaviour
             walkSpeed = 40f;
         else
             walkSpeed = 20f;
-        var audiotime = 1f;
-        var set = walkSpeed;
         audio.volume = 0;
-        chMotor.movement.maxForwardSpeed = set;
-        chMotor.movement.maxSidewaysSpeed = set;
-        chMotor.movement.maxBackwardsSpeed = set;
+        chMotor.movement.maxForwardSpeed = walkSpeed;
+        chMotor.movement.maxSidewaysSpeed = walkSpeed;
+        chMotor.movement.maxBackwardsSpeed = walkSpeed;
     }
 }

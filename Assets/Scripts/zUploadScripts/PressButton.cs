@@ -15,16 +15,14 @@ public class PressButton : MonoBehaviour
     {
         if (pressed == false)
         {
-            var newPositionY = 0.423f;
             Vector3 newPosition = transform.localPosition;
-            newPosition.y = newPositionY;
+            newPosition.y = 0.423f;
             transform.localPosition = newPosition;
         }
         else
         {
-            var newPositionY = 0.4f;
             Vector3 newPosition = transform.localPosition;
-            newPosition.y = newPositionY;
+            newPosition.y = 0.4f;
             transform.localPosition = newPosition;
         }
     }

@@ -9,18 +9,15 @@ public class SetDustLocation : MonoBehaviour
 
     public virtual void Update()
     {
-        var newPosition = GameObject.Find("Player(Clone)").transform.position.x + 50;
         Vector3 setPosition = transform.position;
-        setPosition.x = newPosition;
+        setPosition.x = GameObject.Find("Player(Clone)").transform.position.x + 50;
         transform.position = setPosition;
-        var newPosition2 = GameObject.Find("Player(Clone)").transform.position.y + 10;
-        Vector3 setPosition2 = transform.position;
-        setPosition2.y = newPosition2;
-        transform.position = setPosition2;
-        var newPosition3 = GameObject.Find("Player(Clone)").transform.position.z;
-        Vector3 setPosition3 = transform.position;
-        setPosition3.z = newPosition3;
-        transform.position = setPosition3;
+        setPosition = transform.position;
+        setPosition.y = GameObject.Find("Player(Clone)").transform.position.y + 10;
+        transform.position = setPosition;
+        setPosition = transform.position;
+        setPosition.z = GameObject.Find("Player(Clone)").transform.position.z;
+        transform.position = setPosition;
     }
 
     // Late update is called once per frame AFTER all update functions are done

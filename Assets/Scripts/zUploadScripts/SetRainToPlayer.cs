@@ -9,17 +9,14 @@ public class SetRainToPlayer : MonoBehaviour
 
     public virtual void Update()
     {
-        var newPosition = GameObject.Find("Player(Clone)").transform.position.x;
         Vector3 setPosition = transform.position;
-        setPosition.x = newPosition;
+        setPosition.x = GameObject.Find("Player(Clone)").transform.position.x;
         transform.position = setPosition;
-        var newPosition2 = GameObject.Find("Player(Clone)").transform.position.y + 50;
-        Vector3 setPosition2 = transform.position;
-        setPosition2.y = newPosition2;
-        transform.position = setPosition2;
-        var newPosition3 = GameObject.Find("Player(Clone)").transform.position.z;
-        Vector3 setPosition3 = transform.position;
-        setPosition3.z = newPosition3;
-        transform.position = setPosition3;
+        setPosition = transform.position;
+        setPosition.y = GameObject.Find("Player(Clone)").transform.position.y + 50;
+        transform.position = setPosition;
+        setPosition = transform.position;
+        setPosition.z = GameObject.Find("Player(Clone)").transform.position.z;
+        transform.position = setPosition;
     }
 }
