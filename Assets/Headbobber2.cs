@@ -43,14 +43,14 @@ public class Headbobber2 : MonoBehaviour
 			total = (Mathf.Abs(horizontal) + Mathf.Abs(vertical));
 			total = Mathf.Clamp (total, 0.0f, 1.0f);
 			total = total * waveslice * bobbingAmount;
-			float translateY = midpoint + total;
-			transform.localPosition = new Vector3(translateY, transform.localPosition.y, transform.localPosition.z);
+			float translateX = midpoint + total;
+			transform.localPosition = new Vector3(translateX, transform.localPosition.y, transform.localPosition.z);
 		
 		}
 		else
 		{
-			float translateYNot = midpoint;
-			transform.localPosition = new Vector3(translateYNot, transform.localPosition.y, transform.localPosition.z); 
+			float translateXNot = midpoint;
+			transform.localPosition = new Vector3(translateXNot, transform.localPosition.y, transform.localPosition.z); 
 		}
 
 	}
