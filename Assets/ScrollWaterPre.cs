@@ -1,6 +1,6 @@
 using UnityEngine;
   
-public partial class ScrollWaterPre : MonoBehaviour 
+public class ScrollWaterPre : MonoBehaviour 
 {
 	public Vector2 uvAnimationRate = new Vector2( 1.0f, 0.0f );
 	public Vector2 uvAnimationRateNormal = new Vector2( 1.0f, 0.0f );
